@@ -4,7 +4,6 @@ using BepInEx;
 using BepInEx.Logging;
 using HarmonyLib;
 using UnityEngine;
-using UnityEngine.Networking;
 using OtherLoader;
 
 namespace DalbeTia.BGM71
@@ -12,6 +11,9 @@ namespace DalbeTia.BGM71
     [BepInPlugin("DalbeTia.BGM71", "BGM7/1", "1.0.0")] // BepInExが始まってからModが読み込まれるようにするための記述 名前空間(Module)は変更しないこと
     public partial class BGM71Plugin : BaseUnityPlugin
     {
+        private static readonly string BasePath;
+        internal new static ManualLogSource Logger;
+
         /// <summary>
         /// Computed once from this assembly's location, so the package is found beside the DLL,
         /// whatever the working directory.
