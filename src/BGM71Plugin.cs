@@ -20,8 +20,6 @@ namespace DalbeTia.BGM71
         /// </summary>
         static BGM71Plugin() => BasePath = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 
-        public BGM71Plugin() { }
-
         private void Awake()
         {
             Logger = base.Logger; //Loggerの提供
